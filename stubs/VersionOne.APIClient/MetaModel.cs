@@ -26,7 +26,6 @@ namespace VersionOne.APIClient
 
   public interface IAttributeDefinition
   {
-    IAssetType AssetType { get; }
     string Name { get; }
   }
 
@@ -70,7 +69,7 @@ namespace VersionOne.APIClient
 
     public IAttributeDefinition GetAttributeDefinition(string name)
     {
-      return new AttributeDefinition(this, name);
+      return new AttributeDefinition(name);
     }
 
     string mToken;
@@ -78,15 +77,9 @@ namespace VersionOne.APIClient
 
   class AttributeDefinition : IAttributeDefinition
   {
-    public AttributeDefinition(IAssetType assetType, string name)
+    public AttributeDefinition(string name)
     {
-      mAssetType = assetType;
       mName = name;
-    }
-
-    public IAssetType AssetType
-    {
-      get { return mAssetType; }
     }
 
     public string Name
@@ -94,7 +87,6 @@ namespace VersionOne.APIClient
       get { return mName; }
     }
 
-    IAssetType mAssetType;
     string mName;
   }
 }

@@ -16,11 +16,6 @@ namespace VersionOne.APIClient
     {
       Token = token;
     }
-
-    public override string ToString()
-    {
-      return Token;
-    }
   }
 
   public class FilterTerms

@@ -26,11 +26,6 @@ namespace VersionOneServer
       new Thread(Serve) { IsBackground = true }.Start();
     }
 
-    public void Stop()
-    {
-      mListener.Close();
-    }
-
     void Serve()
     {
       while (mListener.IsListening)
