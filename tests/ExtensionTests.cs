@@ -20,7 +20,9 @@ namespace Codice.Client.Extension.Tests
       Assert.Equal("S-00042", extension.GetTaskIdForBranch("/main/feature42", "rep"));
 
       File.Delete(VersionOneExtension.Configfile);
-      Assert.Equal("Version One", new VersionOneExtension().GetName());
+      extension = new VersionOneExtension();
+      Assert.Equal("Version One", extension.GetName());
+      Assert.Null(extension.GetTaskIdForBranch("/main/feature42", "rep"));
     }
 
     [Fact]
@@ -50,13 +52,16 @@ namespace Codice.Client.Extension.Tests
     public void LoadsOneTaskPerIdAndNullForUnknownOnes()
     {
       PlasticTask[] tasks = V1.Extension(V1.Config()).LoadTask(
-        new string[] { "S-01002", "TK-01003", "D-09999", "X-01001" }, "rep");
+        new string[] { "S-01002", "TK-01003", "D-09999", "X-01001", "D-01003" }, "rep");
 
-      Assert.Equal(4, tasks.Length);
+      Assert.Equal(5, tasks.Length);
       Assert.Equal("Export the backlog to CSV", tasks[0].Title);
       Assert.Equal("Ann", tasks[1].Owner);
       Assert.Null(tasks[2]);
       Assert.Null(tasks[3]);
+      Assert.Equal("Crash on start", tasks[4].Title);
+      Assert.Equal(string.Empty, tasks[4].Description);
+      Assert.Equal(string.Empty, tasks[4].Status);
     }
 
     [Fact]

@@ -102,7 +102,8 @@ namespace VersionOne.APIClient
     }
 
     // GET <data url>Data/<Type>[/<id>]?sel=<a,b>[&where=<Attr>='<value>'],
-    // and reads the <Assets> or <Asset> document that answers it
+    // and reads the <Assets> or <Asset> document that answers it; an attribute
+    // with no content has no value
     public QueryResult Retrieve(Query query)
     {
       string url = mConnector.Url + "Data/" + query.AssetTypeToken;
@@ -155,7 +156,7 @@ namespace VersionOne.APIClient
           foreach (XmlElement value in child.SelectNodes("Value"))
             attribute.Values.Add(value.InnerText);
         }
-        else
+        else if (child.HasChildNodes)
         {
           attribute.Values.Add(child.InnerText);
         }

@@ -20,6 +20,7 @@ namespace Codice.Client.Extension
         {
           mLog.WarnFormat("Unable to load configuration file: {0}", Configfile);
           mConfig = new VersionOneExtensionConfiguration();
+          mConfig.Links = new VersionOneLink[0];
           return;
         }
 
@@ -161,10 +162,10 @@ namespace Codice.Client.Extension
 
       PlasticTask task = new PlasticTask();
       task.Id = item.IdReadable.ToString();
-      task.Description = item.Description.ToString();
+      task.Description = Convert.ToString(item.Description);
       task.Owner = item.Owner.ToString();
-      task.Status = item.StatusName.ToString();
-      task.Title = item.Name.ToString();
+      task.Status = Convert.ToString(item.StatusName);
+      task.Title = Convert.ToString(item.Name);
 
       return task;
     }
