@@ -778,25 +778,25 @@ namespace Codice.Client.Extension
 
       foreach (VersionOneLink link in links)
       {
-        if (link.VersionOneObject == "Defect")
+        if (link.VersionOneObject == VersionOneDefaultLinks.DEFECT_ID)
         {
           defectsChecbox.Checked = true;
           defectPrefixTextbox.Text = link.PlasticPrefix;
         }
 
-        if (link.VersionOneObject == "Task")
+        if (link.VersionOneObject == VersionOneDefaultLinks.TASK_ID)
         {
           tasksCheckbox.Checked = true;
           taskPrefixTextbox.Text = link.PlasticPrefix;
         }
 
-        if (link.VersionOneObject == "Test")
+        if (link.VersionOneObject == VersionOneDefaultLinks.TEST_ID)
         {
           testsCheckbox.Checked = true;
           testPrefixTextbox.Text = link.PlasticPrefix;
         }
 
-        if (link.VersionOneObject == "Story")
+        if (link.VersionOneObject == VersionOneDefaultLinks.STORY_ID)
         {
           userStoriesCheckbox.Checked = true;
           userStoryPrefixTextbox.Text = link.PlasticPrefix;
