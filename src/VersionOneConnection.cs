@@ -68,10 +68,7 @@ namespace Codice.Client.Extension
         mLog.ErrorFormat("VersionOneExtension: {0}\n\t{1}", ex.Message, ex.StackTrace);
       }
 
-      ArrayList workItems = new ArrayList();
-      workItems.Add(validIds[taskId]);
-      WorkItem[] workItemsList = (WorkItem[])workItems.ToArray(typeof(WorkItem));
-      return workItemsList[0];
+      return (WorkItem)validIds[taskId];
     }
 
     Query GetQuery(string workItemType)
@@ -177,8 +174,7 @@ namespace Codice.Client.Extension
     {
       try
       {
-      	string prefix = string.Empty;
-      	prefix = taskId.Substring(0, taskId.IndexOf("-"));
+      	string prefix = taskId.Substring(0, taskId.IndexOf("-"));
       	return mLinkManager.GetObjectTypeByPrefix(prefix);
       }
       catch (Exception ex)

@@ -88,10 +88,7 @@ namespace Codice.Client.Extension
           continue;
 
         WorkItem workItem = conn.GetWorkItemFromID(id[i]);
-        PlasticTask task = null;
-
-        task = ConvertToPlasticTask(workItem);
-        items[i] = task;
+        items[i] = ConvertToPlasticTask(workItem);
       }
 
       return items;
