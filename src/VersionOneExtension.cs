@@ -58,23 +58,23 @@ namespace Codice.Client.Extension
 
     string GetIdFromBranchName(string branchName)
     {
-      string query = null;
-      foreach (VersionOneLink versionOneConfig in mConfig.Links)
+      string taskId = null;
+      foreach (VersionOneLink link in mConfig.Links)
       {
-        if (branchName.ToLower().StartsWith(versionOneConfig.PlasticPrefix.ToLower()))
+        if (branchName.ToLower().StartsWith(link.PlasticPrefix.ToLower()))
         {
-          string prefix = versionOneConfig.VersionOnePrefix;
+          string prefix = link.VersionOnePrefix;
           try
           {
-            int suffix = int.Parse(branchName.Substring(versionOneConfig.PlasticPrefix.Length));
+            int suffix = int.Parse(branchName.Substring(link.PlasticPrefix.Length));
             string normalizedSuffix = string.Format("{0:D5}", suffix);
-            query = versionOneConfig.VersionOnePrefix + "-" + normalizedSuffix;
+            taskId = link.VersionOnePrefix + "-" + normalizedSuffix;
             break;
           }
           catch (FormatException) { }
         }
       }
-      return query;	
+      return taskId;	
     }
 
     public override PlasticTask[] LoadTask(string[] id, string repName)

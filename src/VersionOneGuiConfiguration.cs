@@ -13,8 +13,8 @@ namespace Codice.Client.Extension
 
     protected override void TestConnection(BaseExtensionConfiguration configuration)
     {
-      VersionOneTestConnection oneTest = new VersionOneTestConnection();
-      oneTest.TestConnection(configuration);
+      VersionOneTestConnection testConnection = new VersionOneTestConnection();
+      testConnection.TestConnection(configuration);
     }
 
     protected override string GetConfigFileName()
