@@ -63,7 +63,6 @@ namespace Codice.Client.Extension
       {
         if (branchName.ToLower().StartsWith(link.PlasticPrefix.ToLower()))
         {
-          string prefix = link.VersionOnePrefix;
           try
           {
             int suffix = int.Parse(branchName.Substring(link.PlasticPrefix.Length));
